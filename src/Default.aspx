@@ -1,0 +1,6 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="WorkingWithDataSet.Default" %>
+<html>
+<body>
+    <form id="form1" runat="server"></form>
+</body>
+</html>
