@@ -16,5 +16,6 @@ check() {
 }
 check "blog entries" "Hello:First post<br />DataSet:ReadXml infers tables<br />"
 check "employees" "Nancy Davolio<br />Andrew Fuller<br />Janet Leverling<br />Margaret Peacock<br />Robert King<br />"
+check "employees with an a" "Nancy Davolio <br />Janet Leverling <br />Margaret Peacock <br /></form>"
 echo "$PASSED passed, $FAILED failed"
 [ $FAILED -eq 0 ]

@@ -44,7 +44,7 @@ namespace WorkingWithDataSet
                 // becomes an empty string and is skipped.
                 var employees = from r in ds.Tables["Emp"].AsEnumerable()
                                 where r["FirstName"].ToString().Contains('a')
-                                select string.Format("", r["FirstName"], r["LastName"]);
+                                select string.Format("{0} {1}", r["FirstName"], r["LastName"]);
 
                 foreach (var entry in employees)
                 {
